@@ -1,0 +1,106 @@
+using System;
+using System.Data;
+using RENRILIA.Base.SystemFrameworks;
+using RENRILIA.Special.Common;
+using RENRILIA.Special.Common.Data;
+using RENRILIA.Special.DataAccess;
+using RENRILIA.Base.BusinessRules;
+
+namespace RENRILIA.Special.BusinessRules
+{
+    public class QUALAROSupplierDetail
+    {
+        #region Constructor
+
+        #endregion
+
+        #region Method
+        public string NextQUALAROSupplierDetailID()
+        {
+            Seq idseq = new Seq();
+            return idseq.GetNextValue("QUALAROSupplierDetailID").ToString("000000");
+        }
+        public QUALAROSupplierDetailData GetQUALAROSupplierDetailByQUALAROSupplierDetailID(string id)
+        {
+            QUALAROSupplierDetailData ckssupkjds;
+            try
+            {
+                using(QUALAROSupplierDetails ckssupkjinfo = new QUALAROSupplierDetails())
+                {
+                    ckssupkjds = ckssupkjinfo.LoadQUALAROSupplierDetailByQUALAROSupplierDetailID(id);
+                }
+                if (null == ckssupkjds)
+                {
+                    ckssupkjds = new QUALAROSupplierDetailData();
+                }
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+
+            return ckssupkjds;
+        }
+
+        public QUALAROSupplierDetailData GetQUALAROSupplierDetailByCondition(string condition)
+        {
+            QUALAROSupplierDetailData ckssupkjds;
+            try
+            {
+                using (QUALAROSupplierDetails ckssupkjinfo = new QUALAROSupplierDetails())
+                {
+                    ckssupkjds = ckssupkjinfo.LoadQUALAROSupplierDetailByCondition(condition);
+                }
+                if (null == ckssupkjds)
+                {
+                    ckssupkjds = new QUALAROSupplierDetailData();
+                }
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+
+            return ckssupkjds;
+        }
+        public QUALAROSupplierDetailData QueryQUALAROSupplierDetail(string queryFactor, string secuString) 
+        {
+            string LIKESTRING = " LIKE '%" + (queryFactor ?? "").Replace("'", "''") + "%'";
+            string condition = "QUALAROSupplierDetailID" + LIKESTRING;
+            condition = condition + " OR Memo" + LIKESTRING;
+
+            condition = "WHERE (" + condition + ")";
+
+            if ((secuString != null) && (secuString != ""))
+                condition = condition + " AND " + secuString;
+
+            QUALAROSupplierDetail ckssupkjd = new QUALAROSupplierDetail();
+            QUALAROSupplierDetailData ds = ckssupkjd.GetQUALAROSupplierDetailByCondition(condition);
+            return ds;
+        }
+        public bool Update(DataSet ckssupplierdetailData)
+        {
+            ApplicationAssert.CheckCondition(null != ckssupplierdetailData, "ckssupplierdetailData can't be null", ApplicationAssert.LineNumber);
+
+            foreach (DataRow row in ckssupplierdetailData.Tables["QUALAROSupplierDetail"].Rows)
+            {
+                if (DataRowState.Added == row.RowState)
+                {
+                    row["QUALAROSupplierDetailID"] = NextQUALAROSupplierDetailID();
+                }
+            }
+            try
+            {
+                using (QUALAROSupplierDetails ckssupkjdsql = new QUALAROSupplierDetails())
+                {
+                    return ckssupkjdsql.UpdateQUALAROSupplierDetail(ckssupplierdetailData);
+                }
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+        #endregion
+    }
+}
