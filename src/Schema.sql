@@ -1,0 +1,16 @@
+CREATE TABLE CKSBL (CKSBLID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE QUALAROFreight (QUALAROFreightID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE QUALAROJobFeeConfig (QUALAROJobFeeConfigID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE QUALAROQuote (QUALAROQuoteID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE QUALAROQuoteDetail (QUALAROQuoteDetailID nvarchar(50) NOT NULL PRIMARY KEY, QUALAROQuoteID nvarchar(50), Memo nvarchar(4000));
+CREATE TABLE QUALAROQuoteDiscount (QUALAROQuoteDiscountID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE QUALAROQuoteXinDiscount (QUALAROQuoteXinDiscountID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE QUALAROSupplier (QUALAROSupplierID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE QUALAROSupplierContract (QUALAROSupplierContractID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE QUALAROSupplierDetail (QUALAROSupplierDetailID nvarchar(50) NOT NULL PRIMARY KEY, QUALAROSupplierID nvarchar(50), Memo nvarchar(4000));
+CREATE TABLE QUALAROTaxInvoice (QUALAROTaxInvoiceID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE QUALAROVesselSchedule (QUALAROVesselScheduleID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE TruckBill (TruckBillID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE TruckBillDriver (TruckBillDriverID nvarchar(50) NOT NULL PRIMARY KEY, Memo nvarchar(4000));
+CREATE TABLE Seq (SeqName nvarchar(50) NOT NULL PRIMARY KEY, SeqValue int NOT NULL);
+CREATE TABLE IDConfig (IDName nvarchar(50) NOT NULL PRIMARY KEY, CurrentValue int NOT NULL);
