@@ -13,21 +13,12 @@ namespace RENRILIA.Tests
             QUALAROQuote quotes = new QUALAROQuote();
             Assert.Equal("000001", quotes.NewQUALAROQuoteID());
 
-            QUALAROQuoteData quoteData = new QUALAROQuoteData();
-            DataRow quote = quoteData.Tables["QUALAROQuote"].NewRow();
-            quote["Memo"] = "Ningbo to Hamburg";
-            quoteData.Tables["QUALAROQuote"].Rows.Add(quote);
-            QUALAROQuoteDetailData detailData = new QUALAROQuoteDetailData();
-            foreach (string memo in new string[] { "Ocean freight", "Customs" })
-            {
-                DataRow detail = detailData.Tables["QUALAROQuoteDetail"].NewRow();
-                detail["Memo"] = memo;
-                detailData.Tables["QUALAROQuoteDetail"].Rows.Add(detail);
-            }
+            QUALAROQuoteData quoteData = WithRows(new QUALAROQuoteData(), "Ningbo to Hamburg");
+            QUALAROQuoteDetailData detailData = WithRows(new QUALAROQuoteDetailData(), "Ocean freight", "Customs");
 
             Assert.True(quotes.Update(ref quoteData, ref detailData));
 
-            Assert.Equal("000001", quote["QUALAROQuoteID"]);
+            Assert.Equal("000001", quoteData.Tables[0].Rows[0]["QUALAROQuoteID"]);
             Assert.Equal("000002", quotes.NewQUALAROQuoteID());
             Assert.Equal("Ningbo to Hamburg", quotes.GetQUALAROQuoteByQUALAROQuoteID("000001").Tables["QUALAROQuote"].Rows[0]["Memo"]);
             DataRowCollection lines = new QUALAROQuoteDetail().QueryQUALAROQuoteDetail("", "QUALAROQuoteID = '000001'").Tables["QUALAROQuoteDetail"].Rows;
@@ -35,6 +26,13 @@ namespace RENRILIA.Tests
             Assert.NotEqual(lines[0]["QUALAROQuoteDetailID"], lines[1]["QUALAROQuoteDetailID"]);
             Assert.Single(quotes.QueryQUALAROQuote("hamburg", null).Tables["QUALAROQuote"].Rows);
             Assert.Empty(quotes.QueryQUALAROQuote("Rotterdam", null).Tables["QUALAROQuote"].Rows);
+        }
+
+        [Fact]
+        public void QuotesAreSavedAloneReadAndFound()
+        {
+            QUALAROQuote quotes = new QUALAROQuote();
+            SaveReadFind(new QUALAROQuoteData(), quotes.Update, quotes.GetQUALAROQuoteByQUALAROQuoteID, quotes.QueryQUALAROQuote);
         }
     }
 }
