@@ -183,9 +183,11 @@ namespace RENRILIA.Special.BusinessRules
                             transaction.Rollback();
                         }
 
-                        conn.Close();
-
                         return false;
+                    }
+                    finally
+                    {
+                        conn.Close();
                     }
                     
                 }

@@ -132,8 +132,11 @@ namespace RENRILIA.Special.BusinessRules
                     {
                         if (transaction != null)
                             transaction.Rollback();
-                        conn.Close();
                         return false;
+                    }
+                    finally
+                    {
+                        conn.Close();
                     }
                 }
             }

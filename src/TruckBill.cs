@@ -114,8 +114,8 @@ namespace RENRILIA.Special.BusinessRules
                     result = truckbills.UpdateTruckBill(truckbillData, transaction, conn);
                     if (result)
                     {
-                        truckbillData.AcceptChanges();
                         transaction.Commit();
+                        truckbillData.AcceptChanges();
                     }
                     else
                     {

@@ -64,6 +64,7 @@ namespace RENRILIA.Tests
             QUALAROSupplierDetailData detailData = WithRows(new QUALAROSupplierDetailData(), "Container trucking", "Warehousing");
 
             Assert.True(suppliers.Update(ref supplierData, ref detailData));
+            Assert.Equal(0, OpenConnections());
 
             Assert.Equal("000001", supplierData.Tables[0].Rows[0]["QUALAROSupplierID"]);
             Assert.Equal("Hamburg haulage", suppliers.GetQUALAROSupplierByQUALAROSupplierID("000001").Tables[0].Rows[0]["Memo"]);

@@ -17,6 +17,7 @@ namespace RENRILIA.Tests
             QUALAROQuoteDetailData detailData = WithRows(new QUALAROQuoteDetailData(), "Ocean freight", "Customs");
 
             Assert.True(quotes.Update(ref quoteData, ref detailData));
+            Assert.Equal(0, OpenConnections());
 
             Assert.Equal("000001", quoteData.Tables[0].Rows[0]["QUALAROQuoteID"]);
             Assert.Equal("000002", quotes.NewQUALAROQuoteID());

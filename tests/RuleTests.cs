@@ -40,6 +40,7 @@ namespace RENRILIA.Tests
             Assert.False(new QUALAROSupplier().Update(ref supplierData, ref supplierLines));
             Assert.Empty(new QUALAROSupplier().GetQUALAROSupplierByCondition("").Tables[0].Rows);
             Assert.Empty(new QUALAROSupplierDetail().GetQUALAROSupplierDetailByCondition("").Tables[0].Rows);
+            Assert.Equal(0, OpenConnections());
         }
 
         [Fact]

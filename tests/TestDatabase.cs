@@ -14,15 +14,32 @@ namespace RENRILIA.Tests
     /// </summary>
     public class TestDatabase
     {
+        private readonly string file;
+
         public TestDatabase()
         {
-            string file = Path.Combine(AppContext.BaseDirectory, Guid.NewGuid().ToString("N") + ".db");
+            file = Path.Combine(AppContext.BaseDirectory, Guid.NewGuid().ToString("N") + ".db");
             GConfiguration.ConnectionString = "Data Source=" + file;
             using (SqlConnection conn = new SqlConnection(GConfiguration.ConnectionString))
             {
                 conn.Open();
                 new SqlCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Schema.sql")), conn).ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// Counts the connections to the database that are still open once the pool is cleared.
+        /// </summary>
+        protected int OpenConnections()
+        {
+            SqlConnection.ClearAllPools();
+            int open = 0;
+            foreach (string handle in Directory.GetFiles("/proc/self/fd"))
+            {
+                if (new FileInfo(handle).LinkTarget == file)
+                    open++;
+            }
+            return open;
         }
 
         /// <summary>
