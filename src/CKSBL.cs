@@ -74,8 +74,8 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            CKSBL ckstrans = new CKSBL();
-            CKSBLData ds = ckstrans.GetCKSBLByCondition(condition);
+            CKSBL cksbl = new CKSBL();
+            CKSBLData ds = cksbl.GetCKSBLByCondition(condition);
             return ds;
         }
         public bool DeleteCKSBL(string id)
@@ -89,9 +89,9 @@ namespace RENRILIA.Special.BusinessRules
                 cksblDataSet.Tables[0].Rows[0].Delete();
                 try
                 {
-                    using (CKSBLs ckstranssql = new CKSBLs())
+                    using (CKSBLs cksblsql = new CKSBLs())
                     {
-                        bResult = ckstranssql.UpdateCKSBL(cksblDataSet);
+                        bResult = cksblsql.UpdateCKSBL(cksblDataSet);
                     }
                 }
                 catch (Exception e)
@@ -114,9 +114,9 @@ namespace RENRILIA.Special.BusinessRules
             }
             try
             {
-                using (CKSBLs ckstranssql = new CKSBLs())
+                using (CKSBLs cksblsql = new CKSBLs())
                 {
-                    return ckstranssql.UpdateCKSBL(cksblData);
+                    return cksblsql.UpdateCKSBL(cksblData);
                 }
             }
             catch (Exception e)

@@ -22,16 +22,16 @@ namespace RENRILIA.Special.BusinessRules
         }
         public QUALAROJobFeeConfigData GetQUALAROJobFeeConfigByQUALAROJobFeeConfigID(string id)
         {
-            QUALAROJobFeeConfigData ckssupkjs;
+            QUALAROJobFeeConfigData cksjobfeeconfigds;
             try
             {
-                using(QUALAROJobFeeConfigs ckssupkjinfo = new QUALAROJobFeeConfigs())
+                using(QUALAROJobFeeConfigs cksjobfeeconfiginfo = new QUALAROJobFeeConfigs())
                 {
-                    ckssupkjs = ckssupkjinfo.LoadQUALAROJobFeeConfigByQUALAROJobFeeConfigID(id);
+                    cksjobfeeconfigds = cksjobfeeconfiginfo.LoadQUALAROJobFeeConfigByQUALAROJobFeeConfigID(id);
                 }
-                if (null == ckssupkjs)
+                if (null == cksjobfeeconfigds)
                 {
-                    ckssupkjs = new QUALAROJobFeeConfigData();
+                    cksjobfeeconfigds = new QUALAROJobFeeConfigData();
                 }
             }
             catch (Exception e)
@@ -39,21 +39,21 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjs;
+            return cksjobfeeconfigds;
         }
 
         public QUALAROJobFeeConfigData GetQUALAROJobFeeConfigByCondition(string condition)
         {
-            QUALAROJobFeeConfigData ckssupkjs;
+            QUALAROJobFeeConfigData cksjobfeeconfigds;
             try
             {
-                using (QUALAROJobFeeConfigs ckssupkjinfo = new QUALAROJobFeeConfigs())
+                using (QUALAROJobFeeConfigs cksjobfeeconfiginfo = new QUALAROJobFeeConfigs())
                 {
-                    ckssupkjs = ckssupkjinfo.LoadQUALAROJobFeeConfigByCondition(condition);
+                    cksjobfeeconfigds = cksjobfeeconfiginfo.LoadQUALAROJobFeeConfigByCondition(condition);
                 }
-                if (null == ckssupkjs)
+                if (null == cksjobfeeconfigds)
                 {
-                    ckssupkjs = new QUALAROJobFeeConfigData();
+                    cksjobfeeconfigds = new QUALAROJobFeeConfigData();
                 }
             }
             catch (Exception e)
@@ -61,7 +61,7 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjs;
+            return cksjobfeeconfigds;
         }
         public QUALAROJobFeeConfigData QueryQUALAROJobFeeConfig(string queryFactor, string secuString) 
         {
@@ -74,8 +74,8 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROJobFeeConfig ckssupkj = new QUALAROJobFeeConfig();
-            QUALAROJobFeeConfigData ds = ckssupkj.GetQUALAROJobFeeConfigByCondition(condition);
+            QUALAROJobFeeConfig cksjobfeeconfig = new QUALAROJobFeeConfig();
+            QUALAROJobFeeConfigData ds = cksjobfeeconfig.GetQUALAROJobFeeConfigByCondition(condition);
             return ds;
         }
         public bool Update(ref DataSet cksjobfeeconfigData)
@@ -91,9 +91,9 @@ namespace RENRILIA.Special.BusinessRules
             }
             try
             {
-                using (QUALAROJobFeeConfigs ckssupkjdsql = new QUALAROJobFeeConfigs())
+                using (QUALAROJobFeeConfigs cksjobfeeconfigsql = new QUALAROJobFeeConfigs())
                 {
-                    return ckssupkjdsql.UpdateQUALAROJobFeeConfig(cksjobfeeconfigData);
+                    return cksjobfeeconfigsql.UpdateQUALAROJobFeeConfig(cksjobfeeconfigData);
                 }
             }
             catch (Exception e)

@@ -74,8 +74,8 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROQuoteDetail ckssupkjd = new QUALAROQuoteDetail();
-            QUALAROQuoteDetailData ds = ckssupkjd.GetQUALAROQuoteDetailByCondition(condition);
+            QUALAROQuoteDetail cksquotedetail = new QUALAROQuoteDetail();
+            QUALAROQuoteDetailData ds = cksquotedetail.GetQUALAROQuoteDetailByCondition(condition);
             return ds;
         }
         public bool Update(DataSet cksquotedetailData)
@@ -91,9 +91,9 @@ namespace RENRILIA.Special.BusinessRules
             }
             try
             {
-                using (QUALAROQuoteDetails ckssupkjdsql = new QUALAROQuoteDetails())
+                using (QUALAROQuoteDetails cksquotedetailsql = new QUALAROQuoteDetails())
                 {
-                    return ckssupkjdsql.UpdateQUALAROQuoteDetail(cksquotedetailData);
+                    return cksquotedetailsql.UpdateQUALAROQuoteDetail(cksquotedetailData);
                 }
             }
             catch (Exception e)

@@ -74,8 +74,8 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROQuoteDiscount ckssupkjd = new QUALAROQuoteDiscount();
-            QUALAROQuoteDiscountData ds = ckssupkjd.GetQUALAROQuoteDiscountByCondition(condition);
+            QUALAROQuoteDiscount cksquotediscount = new QUALAROQuoteDiscount();
+            QUALAROQuoteDiscountData ds = cksquotediscount.GetQUALAROQuoteDiscountByCondition(condition);
             return ds;
         }
         public bool Update(ref QUALAROQuoteDiscountData cksquotediscountData)
@@ -91,9 +91,9 @@ namespace RENRILIA.Special.BusinessRules
             }
             try
             {
-                using (QUALAROQuoteDiscounts ckssupkjdsql = new QUALAROQuoteDiscounts())
+                using (QUALAROQuoteDiscounts cksquotediscountsql = new QUALAROQuoteDiscounts())
                 {
-                    return ckssupkjdsql.UpdateQUALAROQuoteDiscount(cksquotediscountData);
+                    return cksquotediscountsql.UpdateQUALAROQuoteDiscount(cksquotediscountData);
                 }
             }
             catch (Exception e)

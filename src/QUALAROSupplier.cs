@@ -23,16 +23,16 @@ namespace RENRILIA.Special.BusinessRules
         }
         public QUALAROSupplierData GetQUALAROSupplierByQUALAROSupplierID(string id)
         {
-            QUALAROSupplierData ckssupkjs;
+            QUALAROSupplierData ckssupplierds;
             try
             {
-                using(QUALAROSuppliers ckssupkjinfo = new QUALAROSuppliers())
+                using(QUALAROSuppliers ckssupplierinfo = new QUALAROSuppliers())
                 {
-                    ckssupkjs = ckssupkjinfo.LoadQUALAROSupplierByQUALAROSupplierID(id);
+                    ckssupplierds = ckssupplierinfo.LoadQUALAROSupplierByQUALAROSupplierID(id);
                 }
-                if (null == ckssupkjs)
+                if (null == ckssupplierds)
                 {
-                    ckssupkjs = new QUALAROSupplierData();
+                    ckssupplierds = new QUALAROSupplierData();
                 }
             }
             catch (Exception e)
@@ -40,21 +40,21 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjs;
+            return ckssupplierds;
         }
 
         public QUALAROSupplierData GetQUALAROSupplierByCondition(string condition)
         {
-            QUALAROSupplierData ckssupkjs;
+            QUALAROSupplierData ckssupplierds;
             try
             {
-                using (QUALAROSuppliers ckssupkjinfo = new QUALAROSuppliers())
+                using (QUALAROSuppliers ckssupplierinfo = new QUALAROSuppliers())
                 {
-                    ckssupkjs = ckssupkjinfo.LoadQUALAROSupplierByCondition(condition);
+                    ckssupplierds = ckssupplierinfo.LoadQUALAROSupplierByCondition(condition);
                 }
-                if (null == ckssupkjs)
+                if (null == ckssupplierds)
                 {
-                    ckssupkjs = new QUALAROSupplierData();
+                    ckssupplierds = new QUALAROSupplierData();
                 }
             }
             catch (Exception e)
@@ -62,7 +62,7 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjs;
+            return ckssupplierds;
         }
         public QUALAROSupplierData QueryQUALAROSupplier(string queryFactor, string secuString) 
         {
@@ -75,8 +75,8 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROSupplier ckssupkj = new QUALAROSupplier();
-            QUALAROSupplierData ds = ckssupkj.GetQUALAROSupplierByCondition(condition);
+            QUALAROSupplier ckssupplier = new QUALAROSupplier();
+            QUALAROSupplierData ds = ckssupplier.GetQUALAROSupplierByCondition(condition);
             return ds;
         }
         public bool Update(ref QUALAROSupplierData qualaroSupplierData, ref QUALAROSupplierDetailData qualaroSupplierDetailData)

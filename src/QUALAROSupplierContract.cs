@@ -22,16 +22,16 @@ namespace RENRILIA.Special.BusinessRules
         }
         public QUALAROSupplierContractData GetQUALAROSupplierContractByQUALAROSupplierContractID(string id)
         {
-            QUALAROSupplierContractData ckssupkjs;
+            QUALAROSupplierContractData ckssuppliercontractds;
             try
             {
-                using(QUALAROSupplierContracts ckssupkjinfo = new QUALAROSupplierContracts())
+                using(QUALAROSupplierContracts ckssuppliercontractinfo = new QUALAROSupplierContracts())
                 {
-                    ckssupkjs = ckssupkjinfo.LoadQUALAROSupplierContractByQUALAROSupplierContractID(id);
+                    ckssuppliercontractds = ckssuppliercontractinfo.LoadQUALAROSupplierContractByQUALAROSupplierContractID(id);
                 }
-                if (null == ckssupkjs)
+                if (null == ckssuppliercontractds)
                 {
-                    ckssupkjs = new QUALAROSupplierContractData();
+                    ckssuppliercontractds = new QUALAROSupplierContractData();
                 }
             }
             catch (Exception e)
@@ -39,21 +39,21 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjs;
+            return ckssuppliercontractds;
         }
 
         public QUALAROSupplierContractData GetQUALAROSupplierContractByCondition(string condition)
         {
-            QUALAROSupplierContractData ckssupkjs;
+            QUALAROSupplierContractData ckssuppliercontractds;
             try
             {
-                using (QUALAROSupplierContracts ckssupkjinfo = new QUALAROSupplierContracts())
+                using (QUALAROSupplierContracts ckssuppliercontractinfo = new QUALAROSupplierContracts())
                 {
-                    ckssupkjs = ckssupkjinfo.LoadQUALAROSupplierContractByCondition(condition);
+                    ckssuppliercontractds = ckssuppliercontractinfo.LoadQUALAROSupplierContractByCondition(condition);
                 }
-                if (null == ckssupkjs)
+                if (null == ckssuppliercontractds)
                 {
-                    ckssupkjs = new QUALAROSupplierContractData();
+                    ckssuppliercontractds = new QUALAROSupplierContractData();
                 }
             }
             catch (Exception e)
@@ -61,7 +61,7 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjs;
+            return ckssuppliercontractds;
         }
         public QUALAROSupplierContractData QueryQUALAROSupplierContract(string queryFactor, string secuString) 
         {
@@ -74,8 +74,8 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROSupplierContract ckssupkj = new QUALAROSupplierContract();
-            QUALAROSupplierContractData ds = ckssupkj.GetQUALAROSupplierContractByCondition(condition);
+            QUALAROSupplierContract ckssuppliercontract = new QUALAROSupplierContract();
+            QUALAROSupplierContractData ds = ckssuppliercontract.GetQUALAROSupplierContractByCondition(condition);
             return ds;
         }
         public bool Update(DataSet ckssuppliercontractData)
@@ -91,9 +91,9 @@ namespace RENRILIA.Special.BusinessRules
             }
             try
             {
-                using (QUALAROSupplierContracts ckssupkjdsql = new QUALAROSupplierContracts())
+                using (QUALAROSupplierContracts ckssuppliercontractsql = new QUALAROSupplierContracts())
                 {
-                    return ckssupkjdsql.UpdateQUALAROSupplierContract(ckssuppliercontractData);
+                    return ckssuppliercontractsql.UpdateQUALAROSupplierContract(ckssuppliercontractData);
                 }
             }
             catch (Exception e)

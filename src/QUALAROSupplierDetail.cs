@@ -22,16 +22,16 @@ namespace RENRILIA.Special.BusinessRules
         }
         public QUALAROSupplierDetailData GetQUALAROSupplierDetailByQUALAROSupplierDetailID(string id)
         {
-            QUALAROSupplierDetailData ckssupkjds;
+            QUALAROSupplierDetailData ckssupplierdetailds;
             try
             {
-                using(QUALAROSupplierDetails ckssupkjinfo = new QUALAROSupplierDetails())
+                using(QUALAROSupplierDetails ckssupplierdetailinfo = new QUALAROSupplierDetails())
                 {
-                    ckssupkjds = ckssupkjinfo.LoadQUALAROSupplierDetailByQUALAROSupplierDetailID(id);
+                    ckssupplierdetailds = ckssupplierdetailinfo.LoadQUALAROSupplierDetailByQUALAROSupplierDetailID(id);
                 }
-                if (null == ckssupkjds)
+                if (null == ckssupplierdetailds)
                 {
-                    ckssupkjds = new QUALAROSupplierDetailData();
+                    ckssupplierdetailds = new QUALAROSupplierDetailData();
                 }
             }
             catch (Exception e)
@@ -39,21 +39,21 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjds;
+            return ckssupplierdetailds;
         }
 
         public QUALAROSupplierDetailData GetQUALAROSupplierDetailByCondition(string condition)
         {
-            QUALAROSupplierDetailData ckssupkjds;
+            QUALAROSupplierDetailData ckssupplierdetailds;
             try
             {
-                using (QUALAROSupplierDetails ckssupkjinfo = new QUALAROSupplierDetails())
+                using (QUALAROSupplierDetails ckssupplierdetailinfo = new QUALAROSupplierDetails())
                 {
-                    ckssupkjds = ckssupkjinfo.LoadQUALAROSupplierDetailByCondition(condition);
+                    ckssupplierdetailds = ckssupplierdetailinfo.LoadQUALAROSupplierDetailByCondition(condition);
                 }
-                if (null == ckssupkjds)
+                if (null == ckssupplierdetailds)
                 {
-                    ckssupkjds = new QUALAROSupplierDetailData();
+                    ckssupplierdetailds = new QUALAROSupplierDetailData();
                 }
             }
             catch (Exception e)
@@ -61,7 +61,7 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjds;
+            return ckssupplierdetailds;
         }
         public QUALAROSupplierDetailData QueryQUALAROSupplierDetail(string queryFactor, string secuString) 
         {
@@ -74,8 +74,8 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROSupplierDetail ckssupkjd = new QUALAROSupplierDetail();
-            QUALAROSupplierDetailData ds = ckssupkjd.GetQUALAROSupplierDetailByCondition(condition);
+            QUALAROSupplierDetail ckssupplierdetail = new QUALAROSupplierDetail();
+            QUALAROSupplierDetailData ds = ckssupplierdetail.GetQUALAROSupplierDetailByCondition(condition);
             return ds;
         }
         public bool Update(DataSet ckssupplierdetailData)
@@ -91,9 +91,9 @@ namespace RENRILIA.Special.BusinessRules
             }
             try
             {
-                using (QUALAROSupplierDetails ckssupkjdsql = new QUALAROSupplierDetails())
+                using (QUALAROSupplierDetails ckssupplierdetailsql = new QUALAROSupplierDetails())
                 {
-                    return ckssupkjdsql.UpdateQUALAROSupplierDetail(ckssupplierdetailData);
+                    return ckssupplierdetailsql.UpdateQUALAROSupplierDetail(ckssupplierdetailData);
                 }
             }
             catch (Exception e)

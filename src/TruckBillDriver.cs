@@ -22,16 +22,16 @@ namespace RENRILIA.Special.BusinessRules
         }
         public TruckBillDriverData GetTruckBillDriverByTruckBillDriverID(string id)
         {
-            TruckBillDriverData ckssupkjs;
+            TruckBillDriverData truckbilldriverds;
             try
             {
-                using(TruckBillDrivers ckssupkjinfo = new TruckBillDrivers())
+                using(TruckBillDrivers truckbilldriverinfo = new TruckBillDrivers())
                 {
-                    ckssupkjs = ckssupkjinfo.LoadTruckBillDriverByTruckBillDriverID(id);
+                    truckbilldriverds = truckbilldriverinfo.LoadTruckBillDriverByTruckBillDriverID(id);
                 }
-                if (null == ckssupkjs)
+                if (null == truckbilldriverds)
                 {
-                    ckssupkjs = new TruckBillDriverData();
+                    truckbilldriverds = new TruckBillDriverData();
                 }
             }
             catch (Exception e)
@@ -39,21 +39,21 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjs;
+            return truckbilldriverds;
         }
 
         public TruckBillDriverData GetTruckBillDriverByCondition(string condition)
         {
-            TruckBillDriverData ckssupkjs;
+            TruckBillDriverData truckbilldriverds;
             try
             {
-                using (TruckBillDrivers ckssupkjinfo = new TruckBillDrivers())
+                using (TruckBillDrivers truckbilldriverinfo = new TruckBillDrivers())
                 {
-                    ckssupkjs = ckssupkjinfo.LoadTruckBillDriverByCondition(condition);
+                    truckbilldriverds = truckbilldriverinfo.LoadTruckBillDriverByCondition(condition);
                 }
-                if (null == ckssupkjs)
+                if (null == truckbilldriverds)
                 {
-                    ckssupkjs = new TruckBillDriverData();
+                    truckbilldriverds = new TruckBillDriverData();
                 }
             }
             catch (Exception e)
@@ -61,7 +61,7 @@ namespace RENRILIA.Special.BusinessRules
                 throw e;
             }
 
-            return ckssupkjs;
+            return truckbilldriverds;
         }
         public TruckBillDriverData QueryTruckBillDriver(string queryFactor, string secuString) 
         {
@@ -74,8 +74,8 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            TruckBillDriver ckssupkj = new TruckBillDriver();
-            TruckBillDriverData ds = ckssupkj.GetTruckBillDriverByCondition(condition);
+            TruckBillDriver truckbilldriver = new TruckBillDriver();
+            TruckBillDriverData ds = truckbilldriver.GetTruckBillDriverByCondition(condition);
             return ds;
         }
         public bool Update(ref DataSet truckbilldriverData)
@@ -91,9 +91,9 @@ namespace RENRILIA.Special.BusinessRules
             }
             try
             {
-                using (TruckBillDrivers ckssupkjdsql = new TruckBillDrivers())
+                using (TruckBillDrivers truckbilldriversql = new TruckBillDrivers())
                 {
-                    return ckssupkjdsql.UpdateTruckBillDriver(truckbilldriverData);
+                    return truckbilldriversql.UpdateTruckBillDriver(truckbilldriverData);
                 }
             }
             catch (Exception e)
