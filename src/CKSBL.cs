@@ -74,9 +74,7 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            CKSBL cksbl = new CKSBL();
-            CKSBLData ds = cksbl.GetCKSBLByCondition(condition);
-            return ds;
+            return new CKSBL().GetCKSBLByCondition(condition);
         }
         public bool DeleteCKSBL(string id)
         {

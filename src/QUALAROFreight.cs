@@ -101,16 +101,14 @@ namespace RENRILIA.Special.BusinessRules
                 CONDITION = CONDITION + " AND " + secuString;
             }
             
-            QUALAROFreightData data = new QUALAROFreight().GetQUALAROFreightByCondition( CONDITION);
-            
-            return data;
+            return new QUALAROFreight().GetQUALAROFreightByCondition(CONDITION);
         }
         
 		public bool Update(ref QUALAROFreightData cksfreightData)
 		{
 			ApplicationAssert.CheckCondition(cksfreightData != null, "cksfreightData can't be null", ApplicationAssert.LineNumber);
             
-            foreach(DataRow row in ((DataSet)cksfreightData).Tables["QUALAROFreight"].Rows)
+            foreach(DataRow row in cksfreightData.Tables["QUALAROFreight"].Rows)
 			{
 				if(row.RowState == DataRowState.Added)
 				{

@@ -74,9 +74,7 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROJobFeeConfig cksjobfeeconfig = new QUALAROJobFeeConfig();
-            QUALAROJobFeeConfigData ds = cksjobfeeconfig.GetQUALAROJobFeeConfigByCondition(condition);
-            return ds;
+            return new QUALAROJobFeeConfig().GetQUALAROJobFeeConfigByCondition(condition);
         }
         public bool Update(ref DataSet cksjobfeeconfigData)
         {

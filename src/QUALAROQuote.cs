@@ -83,9 +83,7 @@ namespace RENRILIA.Special.BusinessRules
                 CONDITION = CONDITION + " AND " + secuString;
             }
             
-            QUALAROQuoteData data = new QUALAROQuote().GetQUALAROQuoteByCondition( CONDITION);
-            
-            return data;
+            return new QUALAROQuote().GetQUALAROQuoteByCondition(CONDITION);
         }
 
         public bool Update(DataSet cksquoteData)

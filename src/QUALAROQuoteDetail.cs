@@ -74,9 +74,7 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROQuoteDetail cksquotedetail = new QUALAROQuoteDetail();
-            QUALAROQuoteDetailData ds = cksquotedetail.GetQUALAROQuoteDetailByCondition(condition);
-            return ds;
+            return new QUALAROQuoteDetail().GetQUALAROQuoteDetailByCondition(condition);
         }
         public bool Update(DataSet cksquotedetailData)
         {

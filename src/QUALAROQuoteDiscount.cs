@@ -74,9 +74,7 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROQuoteDiscount cksquotediscount = new QUALAROQuoteDiscount();
-            QUALAROQuoteDiscountData ds = cksquotediscount.GetQUALAROQuoteDiscountByCondition(condition);
-            return ds;
+            return new QUALAROQuoteDiscount().GetQUALAROQuoteDiscountByCondition(condition);
         }
         public bool Update(ref QUALAROQuoteDiscountData cksquotediscountData)
         {

@@ -70,16 +70,15 @@ public class QUALAROQuoteXinDiscount
 
     public QUALAROQuoteXinDiscountData QueryQUALAROQuoteXinDiscount(string  queryFactor, string secuString)
     { 
-        string s=" LIKE '%"+(queryFactor ?? "").Replace("'", "''")+"%'";
-        string  s0="QUALAROQuoteXinDiscountID"+s;
-               s0+=" OR Memo"+s;
+        string LIKESTRING=" LIKE '%"+(queryFactor ?? "").Replace("'", "''")+"%'";
+        string  condition="QUALAROQuoteXinDiscountID"+LIKESTRING;
+               condition+=" OR Memo"+LIKESTRING;
 
-        s0="WHERE ("+s0+")";
+        condition="WHERE ("+condition+")";
          if (null != secuString && "" != secuString)
-        s0 += " AND " + secuString; 
+        condition += " AND " + secuString; 
 
-        QUALAROQuoteXinDiscountData cksquotexindiscountData=new  QUALAROQuoteXinDiscount().GetQUALAROQuoteXinDiscountByCondition(s0);
-        return cksquotexindiscountData;
+        return new QUALAROQuoteXinDiscount().GetQUALAROQuoteXinDiscountByCondition(condition);
   
 
     }

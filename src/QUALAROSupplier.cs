@@ -75,9 +75,7 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROSupplier ckssupplier = new QUALAROSupplier();
-            QUALAROSupplierData ds = ckssupplier.GetQUALAROSupplierByCondition(condition);
-            return ds;
+            return new QUALAROSupplier().GetQUALAROSupplierByCondition(condition);
         }
         public bool Update(ref QUALAROSupplierData qualaroSupplierData, ref QUALAROSupplierDetailData qualaroSupplierDetailData)
         {

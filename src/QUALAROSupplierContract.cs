@@ -74,9 +74,7 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROSupplierContract ckssuppliercontract = new QUALAROSupplierContract();
-            QUALAROSupplierContractData ds = ckssuppliercontract.GetQUALAROSupplierContractByCondition(condition);
-            return ds;
+            return new QUALAROSupplierContract().GetQUALAROSupplierContractByCondition(condition);
         }
         public bool Update(DataSet ckssuppliercontractData)
         {

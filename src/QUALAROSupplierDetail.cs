@@ -74,9 +74,7 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            QUALAROSupplierDetail ckssupplierdetail = new QUALAROSupplierDetail();
-            QUALAROSupplierDetailData ds = ckssupplierdetail.GetQUALAROSupplierDetailByCondition(condition);
-            return ds;
+            return new QUALAROSupplierDetail().GetQUALAROSupplierDetailByCondition(condition);
         }
         public bool Update(DataSet ckssupplierdetailData)
         {

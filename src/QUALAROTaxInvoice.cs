@@ -71,16 +71,14 @@ namespace RENRILIA.Special.BusinessRules
                 CONDITION = CONDITION + " AND " + secuString;
             }
             
-            QUALAROTaxInvoiceData data = new QUALAROTaxInvoice().GetQUALAROTaxInvoiceByCondition( CONDITION);
-            
-            return data;
+            return new QUALAROTaxInvoice().GetQUALAROTaxInvoiceByCondition(CONDITION);
         }
         
 		public bool Update(ref QUALAROTaxInvoiceData ckstaxinvoiceData)
 		{
 			ApplicationAssert.CheckCondition(ckstaxinvoiceData != null, "ckstaxinvoiceData can't be null", ApplicationAssert.LineNumber);
             
-            foreach(DataRow row in ((DataSet)ckstaxinvoiceData).Tables["QUALAROTaxInvoice"].Rows)
+            foreach(DataRow row in ckstaxinvoiceData.Tables["QUALAROTaxInvoice"].Rows)
 			{
 				if(row.RowState == DataRowState.Added)
 				{

@@ -71,16 +71,14 @@ namespace RENRILIA.Special.BusinessRules
                 CONDITION = CONDITION + " AND " + secuString;
             }
             
-            QUALAROVesselScheduleData data = new QUALAROVesselSchedule().GetQUALAROVesselScheduleByCondition( CONDITION);
-            
-            return data;
+            return new QUALAROVesselSchedule().GetQUALAROVesselScheduleByCondition(CONDITION);
         }
         
 		public bool Update(ref QUALAROVesselScheduleData cksvesselscheduleData)
 		{
 			ApplicationAssert.CheckCondition(cksvesselscheduleData != null, "cksvesselscheduleData can't be null", ApplicationAssert.LineNumber);
             
-            foreach(DataRow row in ((DataSet)cksvesselscheduleData).Tables["QUALAROVesselSchedule"].Rows)
+            foreach(DataRow row in cksvesselscheduleData.Tables["QUALAROVesselSchedule"].Rows)
 			{
 				if(row.RowState == DataRowState.Added)
 				{

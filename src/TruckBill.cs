@@ -83,9 +83,7 @@ namespace RENRILIA.Special.BusinessRules
                 CONDITION = CONDITION + " AND " + secuString;
             }
 
-            TruckBillData data = new TruckBill().GetTruckBillByCondition(CONDITION);
-
-            return data;
+            return new TruckBill().GetTruckBillByCondition(CONDITION);
         }
 
         public bool Update(ref DataSet truckbillData)

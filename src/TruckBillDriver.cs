@@ -74,9 +74,7 @@ namespace RENRILIA.Special.BusinessRules
             if ((secuString != null) && (secuString != ""))
                 condition = condition + " AND " + secuString;
 
-            TruckBillDriver truckbilldriver = new TruckBillDriver();
-            TruckBillDriverData ds = truckbilldriver.GetTruckBillDriverByCondition(condition);
-            return ds;
+            return new TruckBillDriver().GetTruckBillDriverByCondition(condition);
         }
         public bool Update(ref DataSet truckbilldriverData)
         {
